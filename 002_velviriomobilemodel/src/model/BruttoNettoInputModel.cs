@@ -55,6 +55,7 @@ namespace velvirio.mobile.model.model
             var res = new BruttoNettoInput
             {
                 Jahr = Jahr,
+                Monat = Monat,
                 SVGruppeId = CalcSvType.Id,
                 ZeitraumId = CalcTimeType.Id,
                 AVAB = Alleinverdienerabsetzbetrag,

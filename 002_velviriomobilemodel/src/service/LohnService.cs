@@ -13,7 +13,7 @@ namespace velvirio.mobile.model.service
 {
 	public class LohnService : ILohnService
 	{
-		const string baseUrl = "https://calc-service.example/api/";
+		static string baseUrl => Environment.GetEnvironmentVariable("VELVIRIO_API_URL") ?? "https://calc-service.example/api/";
 		
 		/// <summary>
 		/// One client per service instance, so its default headers are shared by every call made
