@@ -18,6 +18,14 @@ namespace velvirio.mobile
 
             MessagingCenter.Subscribe<BruttoNettoViewModel>(this, "Alert",
                 async sender => await DisplayAlert(AppResources.Alert, AppResources.NoInternetInfo, "OK"), _viewModel);
+            // GetVersion sends "News" once the version is known; Notify asks for its page.
+            MessagingCenter.Subscribe<BruttoNettoViewModel>(this, "News", async sender =>
+            {
+                if (_viewModel.Notify)
+                {
+                    await Navigation.PushAsync(new NotificationPage());
+                }
+            }, _viewModel);
         }
 
         protected override void OnSizeAllocated(double width, double height)

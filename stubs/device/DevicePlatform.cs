@@ -147,7 +147,7 @@ namespace velvirio.mobile.device
 
         public IIsolatedStorageFile GetUserStoreForApplication()
         {
-            return null;
+            return new AppStore();
         }
 
         public void OpenUriAction(Uri uri)
@@ -176,6 +176,44 @@ namespace velvirio.mobile.device
 
             protected override void DisableTimer()
             {
+            }
+        }
+
+        /// <summary>
+        /// The app's own files, in a folder under the machine's temporary folder.
+        /// </summary>
+        private class AppStore : IIsolatedStorageFile
+        {
+            private readonly string _root = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "velvirio-device")).FullName;
+
+            public Task CreateDirectoryAsync(string path)
+            {
+                return Task.FromResult(Directory.CreateDirectory(Path.Combine(_root, path)));
+            }
+
+            public Task<bool> GetDirectoryExistsAsync(string path)
+            {
+                return Task.FromResult(Directory.Exists(Path.Combine(_root, path)));
+            }
+
+            public Task<bool> GetFileExistsAsync(string path)
+            {
+                return Task.FromResult(File.Exists(Path.Combine(_root, path)));
+            }
+
+            public Task<DateTimeOffset> GetLastWriteTimeAsync(string path)
+            {
+                return Task.FromResult<DateTimeOffset>(File.GetLastWriteTimeUtc(Path.Combine(_root, path)));
+            }
+
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access)
+            {
+                return OpenFileAsync(path, mode, access, FileShare.Read);
+            }
+
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share)
+            {
+                return Task.FromResult<Stream>(new FileStream(Path.Combine(_root, path), mode, access, share));
             }
         }
 

@@ -1,5 +1,5 @@
 // Part of the phone's stand-in: shows the app's current page as text, a numbered line for each
-// visible Label, Entry, Picker, Switch and Button, and types, picks, flips and taps on it.
+// visible Label (with its colour where it has one), Entry, Picker, Switch and Button, and types, picks, flips and taps on it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -95,6 +95,8 @@ namespace velvirio.mobile.device
         {
             switch (control)
             {
+                case Label label when label.TextColor != Color.Default:
+                    return $"Label  {label.Text} ({ColorName(label.TextColor)})";
                 case Label label:
                     return $"Label  {label.Text}";
                 case Entry entry:
@@ -106,6 +108,11 @@ namespace velvirio.mobile.device
                 default:
                     return $"Button ({((Button) control).Text})";
             }
+        }
+
+        private static string ColorName(Color color)
+        {
+            return typeof(Color).GetFields().FirstOrDefault(f => f.IsStatic && color.Equals(f.GetValue(null)))?.Name ?? color.ToHex();
         }
 
         private static IEnumerable<View> Visible(Element element)
