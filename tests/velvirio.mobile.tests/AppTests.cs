@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using velvirio.mobile.bn.viewmodel;
 using velvirio.mobile.device;
 using velvirio.mobile.model.resx;
@@ -114,7 +115,7 @@ namespace velvirio.mobile.tests
         }
 
         [Fact]
-        public void EntlastungOnlineGivesTextAndOfflineAnAlert()
+        public async Task EntlastungOnlineGivesTextAndOfflineAnAlert()
         {
             Type(AppResources.Bezug, "3000");
             Tap("Entlastung");
@@ -125,7 +126,7 @@ namespace velvirio.mobile.tests
             {
                 var alert = false;
                 Xamarin.Forms.MessagingCenter.Subscribe<BruttoNettoViewModel>(this, "Alert", _ => alert = true, ViewModel);
-                Assert.Equal(string.Empty, ViewModel.GetEntlastung().Result);
+                Assert.Equal(string.Empty, await ViewModel.GetEntlastung());
                 Run(null);
                 Assert.True(alert);
                 Assert.Equal($"{AppResources.Alert}: {AppResources.NoInternetInfo}", _platform.Alerts.Last());
