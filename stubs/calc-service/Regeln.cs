@@ -150,15 +150,14 @@ namespace velvirio.calcservice
             var lstSz = R(Math.Max(0m, monat - svSz) * SzLStSatz);
 
             var normal = Pool(monat, svMonat, lstMonat, sv.Dg, dz, input.MVK);
-            var sz13 = Pool(monat, svSz, lstSz, sv.Dg, dz, input.MVK);
-            var sz14 = Pool(monat, svSz, lstSz, sv.Dg, dz, input.MVK);
+            var sz = Pool(monat, svSz, lstSz, sv.Dg, dz, input.MVK);
             return new BruttoNettoOutputDto
             {
                 Brutto = monat,
                 Normal = normal,
-                SzBezug13 = sz13,
-                SzBezug14 = sz14,
-                JahrSum = Summe(normal, sz13, sz14),
+                SzBezug13 = sz,
+                SzBezug14 = sz,
+                JahrSum = Summe(normal, sz),
                 Pendlerpauschale = pauschale,
                 Pendlerfahrtenanz = Pendlereuro(input.PendlerInfo)
             };
@@ -185,9 +184,9 @@ namespace velvirio.calcservice
         /// <summary>
         /// Twelve running months plus both special payments.
         /// </summary>
-        static BNValuePool Summe(BNValuePool normal, BNValuePool sz13, BNValuePool sz14)
+        static BNValuePool Summe(BNValuePool normal, BNValuePool sz)
         {
-            decimal Jahr(Func<BNValuePool, decimal> wert) => 12 * wert(normal) + wert(sz13) + wert(sz14);
+            decimal Jahr(Func<BNValuePool, decimal> wert) => 12 * wert(normal) + 2 * wert(sz);
             return new BNValuePool
             {
                 Brutto = Jahr(p => p.Brutto ?? 0m),

@@ -69,16 +69,14 @@ namespace velvirio.mobile.device
                 {
                     action();
                     quiet.Restart();
+                    continue;
                 }
-                else if (_http.Open > 0 || ThreadPool.PendingWorkItemCount > 0 || BusyThreads() > _baseBusyThreads)
+
+                if (_http.Open > 0 || ThreadPool.PendingWorkItemCount > 0 || BusyThreads() > _baseBusyThreads)
                 {
-                    Thread.Sleep(5);
                     quiet.Restart();
                 }
-                else
-                {
-                    Thread.Sleep(5);
-                }
+                Thread.Sleep(5);
             }
         }
 
