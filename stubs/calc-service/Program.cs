@@ -12,7 +12,8 @@ var daten = JsonConvert.DeserializeObject<Daten>(File.ReadAllText(Path.Combine(A
 
 app.MapGet("/api/version", () => Json(daten.Version));
 app.MapGet("/api/werbung", () => Json(daten.Werbung));
-app.MapPost("/api/bruttonetto/simple", async (HttpRequest request) => Json(Regeln.BruttoNetto(await Read<BruttoNettoInput>(request))));
+app.MapPost("/api/bruttonetto/simple", async (HttpRequest request) =>
+    Keyed(request) ? Json(Regeln.BruttoNetto(await Read<BruttoNettoInput>(request))) : Results.Unauthorized());
 app.MapPost("/api/bmf/entlastungteil", async (HttpRequest request) =>
     Keyed(request) ? Results.Text(Regeln.Entlastung(await Read<BruttoNettoInput>(request))) : Results.Unauthorized());
 app.MapPost("/api/lst", async (HttpRequest request) =>

@@ -209,6 +209,9 @@ namespace velvirio.mobile.model.service
 			{
 				var json = JsonConvert.SerializeObject(inputModel.GetInput());
 				StringContent content = new StringContent(json, Encoding.UTF8, "application/json");
+
+				_client.DefaultRequestHeaders.Remove("X-Api-Key");
+				_client.DefaultRequestHeaders.Add("X-Api-Key", Globals.ApiKey);
 				HttpResponseMessage response = await _client.PostAsync(GetUrl(EndpointType.BruttoNetto), content);
 				if (response.IsSuccessStatusCode)
 				{
