@@ -425,7 +425,7 @@ namespace velvirio.mobile.bn.viewmodel
         {
             try
             {
-                // The year and month are copied into the model only here, at calculation time. The
+                // The year and month are copied into the model here and in GetEntlastung. The
                 // SelectedYear and SelectedMonth setters never write them. If no year is selected,
                 // this line throws.
                 _inputModel.Jahr = SelectedYear.Year;
@@ -517,9 +517,9 @@ namespace velvirio.mobile.bn.viewmodel
             {
                 try
                 {
-                    // Sends the whole input model. Jahr and Monat hold the values from the last
-                    // calculation, not the current selection, unless a calculation ran after the
-                    // latest change.
+                    // Sends the whole input model, with the year and month as currently selected.
+                    _inputModel.Jahr = SelectedYear.Year;
+                    _inputModel.Monat = SelectedMonth.Id;
                     return await LohnService.CalcEntlastungAsync(_inputModel);
                 }
                 catch (Exception e)

@@ -117,9 +117,13 @@ namespace velvirio.mobile.tests
         [Fact]
         public async Task EntlastungOnlineGivesTextAndOfflineAnAlert()
         {
+            // Calculated for last year, then this year chosen: the Entlastung is for this year.
+            Type(AppResources.Jahr, (DateTime.Now.Year - 1).ToString());
             Type(AppResources.Bezug, "3000");
+            Tap(AppResources.Berechnen);
+            Type(AppResources.Jahr, DateTime.Now.Year.ToString());
             Tap("Entlastung");
-            Assert.StartsWith("Entlastung: Die Entlastung", _platform.Alerts.Last());
+            Assert.StartsWith($"Entlastung: Die Entlastung {DateTime.Now.Year} ", _platform.Alerts.Last());
 
             Run("offline");
             try
